@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Diagnostics;
+using System.Configuration;
 
 namespace finder
 {
@@ -15,6 +16,9 @@ namespace finder
 
         private UdpClient udpAW;
         private UdpClient udpxTR;
+
+        /* Where searches and changes are sent, from the BroadcastAddress setting */
+        private IPAddress broadcastAddress = IPAddress.Parse(ConfigurationManager.AppSettings["BroadcastAddress"]);
 
         /* Timer - used for xTRs to timeout a change */
         private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -38,9 +42,11 @@ namespace finder
             /* Create UDP Sockets */
             IPEndPoint epMikro = new IPEndPoint(IPAddress.Any, 5678);
             udpAW = new UdpClient(epMikro);
+            udpAW.EnableBroadcast = true;
 
             IPEndPoint epxTR01 = new IPEndPoint(IPAddress.Any, 31113);
             udpxTR = new UdpClient(epxTR01);
+            udpxTR.EnableBroadcast = true;
 
             InitializeComponent();
 
@@ -76,7 +82,7 @@ namespace finder
             if (tabControl.SelectedTab == tabControl.TabPages[0])
             {
                 StartListner();
-                IPEndPoint ipep = new IPEndPoint(IPAddress.Broadcast, 5678);
+                IPEndPoint ipep = new IPEndPoint(broadcastAddress, 5678);
                 byte[] sendbuf = { 0x00, 0x00, 0x00, 0x00 };
                 udpAW.Send(sendbuf, sendbuf.Length, ipep);
             }
@@ -85,7 +91,7 @@ namespace finder
             if (tabControl.SelectedTab == tabControl.TabPages[1])
             {
                 StartListner();
-                IPEndPoint ipep = new IPEndPoint(IPAddress.Broadcast, 31113);
+                IPEndPoint ipep = new IPEndPoint(broadcastAddress, 31113);
                 // The search packet is 56 bytes: "!Q" followed by zeros.
                 byte[] sendbuf = new byte[56];
                 byte[] temp = Encoding.ASCII.GetBytes("!Q");
@@ -112,7 +118,7 @@ namespace finder
             // The list is cleared before the broadcast so only devices answering this search are
             // listed, and the receive is armed before sending so no reply is missed.
             AWlvList.Items.Clear();
-            IPEndPoint ipep = new IPEndPoint(IPAddress.Broadcast, 5678);
+            IPEndPoint ipep = new IPEndPoint(broadcastAddress, 5678);
             byte[] sendbuf = { 0x00, 0x00, 0x00, 0x00 };
             udpAW.Send(sendbuf, sendbuf.Length, ipep);
         }
@@ -121,7 +127,7 @@ namespace finder
         {
             StartListner();
             xTRlvList.Items.Clear();
-            IPEndPoint ipep = new IPEndPoint(IPAddress.Broadcast, 31113);
+            IPEndPoint ipep = new IPEndPoint(broadcastAddress, 31113);
             byte[] sendbuf = new byte[56];
             byte[] temp = Encoding.ASCII.GetBytes("!Q");
             Buffer.BlockCopy(temp, 0, sendbuf, 0, temp.Length);
@@ -395,14 +401,14 @@ namespace finder
             if (tabControl.SelectedTab == tabControl.TabPages[0])
             {
                 StartListner();
-                IPEndPoint ipep = new IPEndPoint(IPAddress.Broadcast, 5678);
+                IPEndPoint ipep = new IPEndPoint(broadcastAddress, 5678);
                 byte[] sendbuf = { 0x00, 0x00, 0x00, 0x00 };
                 udpAW.Send(sendbuf, sendbuf.Length, ipep);
             }
             if (tabControl.SelectedTab == tabControl.TabPages[1])
             {
                 StartListner();
-                IPEndPoint ipep = new IPEndPoint(IPAddress.Broadcast, 31113);
+                IPEndPoint ipep = new IPEndPoint(broadcastAddress, 31113);
                 byte[] sendbuf = new byte[56];
                 byte[] temp = Encoding.ASCII.GetBytes("!Q");
                 Buffer.BlockCopy(temp, 0, sendbuf, 0, temp.Length);
@@ -433,7 +439,7 @@ namespace finder
                 // The dialog builds the whole packet; it is broadcast because the device may not
                 // yet be reachable at an address on this network.
                 byte[] sendbuf = changeform.ReturnBytes;
-                IPEndPoint ipep = new IPEndPoint(IPAddress.Broadcast, 31113);
+                IPEndPoint ipep = new IPEndPoint(broadcastAddress, 31113);
                 udpxTR.Send(sendbuf, sendbuf.Length, ipep);
             }
         }
@@ -460,7 +466,7 @@ namespace finder
                     StartListner();
                     xTRlvList.Items.Clear();
                     byte[] sendbuf = changeform.ReturnBytes;
-                    IPEndPoint ipep = new IPEndPoint(IPAddress.Broadcast, 31113);
+                    IPEndPoint ipep = new IPEndPoint(broadcastAddress, 31113);
                     udpxTR.Send(sendbuf, sendbuf.Length, ipep);
                 }
             }
