@@ -25,12 +25,12 @@ namespace finder.Tests
             Find<Button>(form, "btnSearchAW").PerformClick();
             ListView list = Find<ListView>(form, "AWlvList");
 
-            byte[] first = AWReply(MacA, "tower-1", "6.48", "RB912", "12", "ABCD-1234");
+            byte[] first = AWReply(MacA, "tower-1", "6.48", "board", "12", "ABCD-1234");
             Send(5678, first);
             Send(5678, first);
-            Send(5678, AWReply(MacA, "short", "6.48", "RB912", "12", "ABCD-1234").Take(40).ToArray());
-            Send(5678, AWReply(new byte[6], "zero", "6.48", "RB912", "12", "ZERO-0000"));
-            Send(5678, AWReply(MacB, "tower-2", "7.1", "RB911", "99", "EFGH-5678"));
+            Send(5678, AWReply(new byte[] { 0, 0x0c, 0x42, 0, 0, 1 }, "short", "6.48", "board", "12", "ABCD-1234").Take(40).ToArray());
+            Send(5678, AWReply(new byte[6], "zero", "6.48", "board", "12", "ZERO-0000"));
+            Send(5678, AWReply(MacB, "tower-2", "7.1", "board", "99", "EFGH-5678"));
             PumpUntil(() => list.Items.Count >= 2);
             PumpUntil(() => false, 0.5);
 
