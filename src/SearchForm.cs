@@ -29,6 +29,10 @@ namespace finder
 
         private bool xTRchange = false;
 
+        /* Set while a receive is pending on that socket, so each socket has at most one */
+        private bool AWlistening = false;
+        private bool xTRlistening = false;
+
         private delegate void StartListenerCallback();
         private delegate void UpdateListCallback(ListViewItem row, string key);
         private delegate void xTRRecieveCallback(IAsyncResult ar);
@@ -136,8 +140,8 @@ namespace finder
 
         /// <summary>
         /// Starts an async receive for the selected tab only, so replies on the other socket wait
-        /// until that tab is shown. Marshals to the UI thread first, since the selected tab is read
-        /// here.
+        /// until that tab is shown, and only when none is pending on that socket yet. Marshals to
+        /// the UI thread first, since the selected tab is read here.
         /// </summary>
         private void StartListner()
         {
@@ -148,12 +152,14 @@ namespace finder
             }
             else
             {
-                if (tabControl.SelectedTab == tabControl.TabPages[0])
+                if (tabControl.SelectedTab == tabControl.TabPages[0] && !AWlistening)
                 {
+                    AWlistening = true;
                     udpAW.BeginReceive(new AsyncCallback(AWReceive), new object() );           
                 }
-                else if (tabControl.SelectedTab == tabControl.TabPages[1])
+                else if (tabControl.SelectedTab == tabControl.TabPages[1] && !xTRlistening)
                 {
+                    xTRlistening = true;
                     udpxTR.BeginReceive(new AsyncCallback(xTRReceive), new object());
                 }
             }
@@ -163,6 +169,7 @@ namespace finder
         {
             IPEndPoint ip = new IPEndPoint(IPAddress.Any, 5678);
             byte[] bytes = udpAW.EndReceive(ar, ref ip);
+            AWlistening = false;
 
             // Offset 17 holds the identity length byte, so it must fit before any field is read.
             if (bytes.Length > 4 && FieldFits(bytes, 17))
@@ -241,6 +248,7 @@ namespace finder
 
             IPEndPoint ip = new IPEndPoint(IPAddress.Any, 31113);
             byte[] bytes = udpxTR.EndReceive(ar, ref ip);
+            xTRlistening = false;
             // The first two bytes mark the packet kind; "!S" starts a change and "!K" ends it.
             string sig = bytes.Length >= 2 ? Encoding.ASCII.GetString(bytes, 0, 2) : "";
 

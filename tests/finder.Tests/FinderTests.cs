@@ -37,6 +37,21 @@ namespace finder.Tests
             Assert.Equal(2, list.Items.Count);
             Assert.Equal(new[] { "00:0c:42:01:02:03", "127.0.0.1", "tower-1", "6.48", "ABCD-1234" }, Row(list, 0));
             Assert.Equal(new[] { "00:0c:42:aa:bb:cc", "127.0.0.1", "tower-2", "7.1", "EFGH-5678" }, Row(list, 1));
+
+            // Searching again arms no second receive: with the other tab shown, at most the one
+            // receive already armed takes a reply, and the rest wait until this tab is shown again.
+            Find<Button>(form, "btnSearchAW").PerformClick();
+            Find<Button>(form, "btnSearchAW").PerformClick();
+            PumpUntil(() => false, 0.2);
+            Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+            for (byte n = 2; n < 5; n++)
+            {
+                Send(5678, AWReply(new byte[] { 0, 0x0c, 0x42, 0, 0, n }, "tower-" + n, "6.48", "board", "12", "ABCD-1234"));
+            }
+            PumpUntil(() => false, 0.5);
+            Assert.InRange(list.Items.Count, 0, 1);
+            Find<TabControl>(form, "tabControl").SelectedIndex = 0;
+            Assert.True(PumpUntil(() => list.Items.Count == 3));
         }
 
         [Fact]
