@@ -380,6 +380,11 @@ namespace finder
 
         private void goToxTRWebsiteToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // The menu can be opened with nothing selected, such as on an empty list.
+            if (xTRlvList.SelectedItems.Count == 0)
+            {
+                return;
+            }
             ListViewItem lvi = xTRlvList.SelectedItems[0];
             string ip = lvi.SubItems[1].Text;
             Process.Start("http://" + ip);
@@ -387,6 +392,10 @@ namespace finder
 
         private void goToAWWebsiteToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (AWlvList.SelectedItems.Count == 0)
+            {
+                return;
+            }
             ListViewItem lvi = AWlvList.SelectedItems[0];
             string ip = lvi.SubItems[1].Text;
             Process.Start("http://" + ip);
@@ -394,6 +403,10 @@ namespace finder
 
         private void AWlvList_DoubleClick(object sender, EventArgs e)
         {
+            if (AWlvList.SelectedItems.Count == 0)
+            {
+                return;
+            }
             ListViewItem lvi = AWlvList.SelectedItems[0];
             string ip = lvi.SubItems[1].Text;
             Process.Start("http://" + ip);
@@ -426,6 +439,10 @@ namespace finder
 
         private void changexTRIPToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (xTRlvList.SelectedItems.Count == 0)
+            {
+                return;
+            }
             ListViewItem lvi = xTRlvList.SelectedItems[0];
 
             string mac = lvi.SubItems[0].Text;

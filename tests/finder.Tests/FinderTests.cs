@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -24,6 +25,10 @@ namespace finder.Tests
             SearchForm form = ShowSearchForm();
             Find<Button>(form, "btnSearchAW").PerformClick();
             ListView list = Find<ListView>(form, "AWlvList");
+
+            // With nothing selected, a double-click and "Go to device website" do nothing.
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+            list.ContextMenuStrip.Items["goToAWWebsiteToolStripMenuItem"].PerformClick();
 
             byte[] first = AWReply(MacA, "tower-1", "6.48", "board", "12", "ABCD-1234");
             Send(5678, first);
@@ -65,6 +70,9 @@ namespace finder.Tests
         public void ChangeIPListsTheDeviceWithItsNewSettings()
         {
             ListView list = ListxTRDevice();
+            // With nothing selected, "Change IP" and "Go to device website" do nothing.
+            list.ContextMenuStrip.Items["changexTRIPToolStripMenuItem"].PerformClick();
+            list.ContextMenuStrip.Items["goToxTRWebsiteToolStripMenuItem"].PerformClick();
             list.Items[0].Selected = true;
 
             // The dialog is modal, so a timer fills it and presses OK from inside its loop.
