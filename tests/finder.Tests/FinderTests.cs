@@ -48,7 +48,7 @@ namespace finder.Tests
             Find<Button>(form, "btnSearchAW").PerformClick();
             Find<Button>(form, "btnSearchAW").PerformClick();
             PumpUntil(() => false, 0.2);
-            Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+            SelectxTRTab(form);
             for (byte n = 2; n < 5; n++)
             {
                 Send(5678, AWReply(new byte[] { 0, 0x0c, 0x42, 0, 0, n }, "tower-" + n, "6.48", "board", "12", "ABCD-1234"));
