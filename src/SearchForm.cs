@@ -83,7 +83,7 @@ namespace finder
         private void timer_Tick(Object Sender, EventArgs e)
         {
             /* Resend search packet */
-            if (tabControl.SelectedTab == tabControl.TabPages[0])
+            if (tabControl.SelectedTab == AWtabPage)
             {
                 StartListner();
                 IPEndPoint ipep = new IPEndPoint(broadcastAddress, 5678);
@@ -92,7 +92,7 @@ namespace finder
             }
             
 
-            if (tabControl.SelectedTab == tabControl.TabPages[1])
+            if (tabControl.SelectedTab == xTRtabPage)
             {
                 StartListner();
                 IPEndPoint ipep = new IPEndPoint(broadcastAddress, 31113);
@@ -152,12 +152,12 @@ namespace finder
             }
             else
             {
-                if (tabControl.SelectedTab == tabControl.TabPages[0] && !AWlistening)
+                if (tabControl.SelectedTab == AWtabPage && !AWlistening)
                 {
                     AWlistening = true;
                     udpAW.BeginReceive(new AsyncCallback(AWReceive), new object() );           
                 }
-                else if (tabControl.SelectedTab == tabControl.TabPages[1] && !xTRlistening)
+                else if (tabControl.SelectedTab == xTRtabPage && !xTRlistening)
                 {
                     xTRlistening = true;
                     udpxTR.BeginReceive(new AsyncCallback(xTRReceive), new object());
@@ -419,14 +419,14 @@ namespace finder
         /// </summary>
         private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (tabControl.SelectedTab == tabControl.TabPages[0])
+            if (tabControl.SelectedTab == AWtabPage)
             {
                 StartListner();
                 IPEndPoint ipep = new IPEndPoint(broadcastAddress, 5678);
                 byte[] sendbuf = { 0x00, 0x00, 0x00, 0x00 };
                 udpAW.Send(sendbuf, sendbuf.Length, ipep);
             }
-            if (tabControl.SelectedTab == tabControl.TabPages[1])
+            if (tabControl.SelectedTab == xTRtabPage)
             {
                 StartListner();
                 IPEndPoint ipep = new IPEndPoint(broadcastAddress, 31113);
