@@ -66,11 +66,11 @@ namespace finder
             /* Setup Timers */
             timer.Tick += new EventHandler(timer_Tick);
             updateTimer.Tick += new EventHandler(updateTimer_Tick);
-            timer.Interval = (5000);
+            timer.Interval = 5000;
             timer.Enabled = true;
             timer.Start();
 
-            updateTimer.Interval = (1000);
+            updateTimer.Interval = 1000;
             updateTimer.Enabled = true;
             updateTimer.Start();
 
